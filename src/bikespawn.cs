@@ -1182,9 +1182,9 @@ public class bikespawn : MonoBehaviour
     /// </summary>
     public void changeparts2()
     {
-        parts1 = PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo + "exhaust");
-        parts2 = PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo + "rim");
-        parts3 = PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo + "brake");
+        parts1 = PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo + "exhaust");
+        parts2 = PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo + "rim");
+        parts3 = PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo + "brake");
         if (parts1 == 2)
         {
             GameObject.Find("putkenpaikka1").transform.GetChild(0).gameObject.SetActive(false);

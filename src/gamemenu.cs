@@ -9,7 +9,8 @@ public class gamemenu : MonoBehaviour
 
     void Start()
     {
-
+        buttons = PlayerPrefs.GetInt("buttons");
+        gears = PlayerPrefs.GetInt("gears");
     }
 
     /// <summary>

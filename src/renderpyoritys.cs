@@ -14,14 +14,14 @@ public class renderpyoritys : MonoBehaviour {
 	public GameObject[] respawns;
 	// Use this for initialization
 	void Start () {
-		// The bike id comes from the rendercamera object, so that object must exist when this
+		// The bike id comes from the renderplace object, so that object must exist when this
 		// starts.
-		mopo= GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo;
+		mopo= GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
 		// Saved part keys are the bike id followed by a part name, e.g. bike 3 gives "3exhaust";
 		// an unsaved key reads 0.
-		parts1=PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"exhaust");
-		parts2=PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"rim");
-		parts3=PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"brake");
+		parts1=PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"exhaust");
+		parts2=PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"rim");
+		parts3=PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"brake");
 	}
 
 	public void Update () {
@@ -90,7 +90,7 @@ public class renderpyoritys : MonoBehaviour {
 		}	
 		// Rim colour is read again every frame, so a value saved elsewhere shows without reopening
 		// the garage.
-		colornumber=PlayerPrefs.GetInt(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo+"rimcolor");
+		colornumber=PlayerPrefs.GetInt(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo+"rimcolor");
 		// Every object tagged "rim" in the scene is repainted, not just those under this bike.
 		respawns=GameObject.FindGameObjectsWithTag("rim");
 		foreach(GameObject respawn in respawns) {

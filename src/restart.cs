@@ -18,6 +18,8 @@ public class restart : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
+		howmany=PlayerPrefs.GetInt("howmany");
+		ispremium=PlayerPrefs.GetInt("ispremium");
 	}
 	
 	public void plusone(){

@@ -29,7 +29,7 @@ public class savepaint : MonoBehaviour {
 	/// </summary>
 	public void loadmopo () {
 		
-		mopo=GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo;
+		mopo=GameObject.Find("renderplace").GetComponent<rendercamera>().mopo;
 		savedbody=PlayerPrefs.GetInt(mopo+"bodycolor");
 		savedrim=PlayerPrefs.GetInt(mopo+"rimcolor");
 		savedchassis=PlayerPrefs.GetInt(mopo+"chassiscolor");
@@ -77,7 +77,7 @@ public class savepaint : MonoBehaviour {
 	/// the rest. E.g. colour 9 on bike 7 costs 40000. Indexes above 11 keep the earlier price.
 	/// </summary>
 	public void paint1(int prizee){
-		if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<6){
+		if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<6){
 		if(prizee<7){
 			hinta=5000;
 		}
@@ -97,7 +97,7 @@ public class savepaint : MonoBehaviour {
 			hinta=40000;
 		}
 		}
-		else if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<10){
+		else if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<10){
 		if(prizee<7){
 			hinta=10000;
 		}
@@ -144,7 +144,7 @@ public class savepaint : MonoBehaviour {
 	/// Same table as paint1, but for the second paint price.
 	/// </summary>
 	public void paint2(int prizee){
-		if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<6){
+		if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<6){
 		if(prizee<7){
 			hinta2=5000;
 		}
@@ -164,7 +164,7 @@ public class savepaint : MonoBehaviour {
 			hinta2=40000;
 		}
 		}
-		else if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<10){
+		else if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<10){
 		if(prizee<7){
 			hinta2=10000;
 		}
@@ -210,7 +210,7 @@ public class savepaint : MonoBehaviour {
 	/// Same table as paint1, but for the third paint price.
 	/// </summary>
 	public void paint3(int prizee){
-		if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<6){
+		if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<6){
 		if(prizee<7){
 			hinta3=5000;
 		}
@@ -230,7 +230,7 @@ public class savepaint : MonoBehaviour {
 			hinta3=40000;
 		}
 		}
-		else if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo<10){
+		else if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo<10){
 		if(prizee<7){
 			hinta3=10000;
 		}

@@ -25,7 +25,7 @@ public GameObject[] respawns;
 	
 /// <summary>
 /// select() is meant to be wired to the button's click event. It looks up paintcolors,
-/// rendercamera, mopo33 and savepaintbutton by name on every call, so all four must exist and be
+/// renderplace, mopo33 and savepaintbutton by name on every call, so all four must exist and be
 /// active in the scene, or the lookups return null.
 /// </summary>
 public void select()
@@ -45,7 +45,7 @@ public void select()
 			// This check runs once per tagged object, not once per click, and it only selects the
 			// material layout. When the value is 6, each renderer gets a whole material array.
 			// Otherwise only its first material slot is replaced.
-			if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo == 6){
+			if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo == 6){
 			// Name matching is exact and case-sensitive. A renamed steering object would fall into
 			// the three-slot layout.
 			if(respawn.gameObject.name!="Steer")
@@ -120,7 +120,7 @@ public void select()
 		{
 			// The same rendercamera value is read for every chassis object, so the whole chassis
 			// takes one layout per click.
-			if(GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo == 6){
+			if(GameObject.Find("renderplace").GetComponent<rendercamera>().mopo == 6){
 			
 			// Under the same value of 6, only the chassis object named "crossirunko" gets a
 			// two-slot array. For colors 1 to 8, both slots hold the chosen color. For colors 9 to
