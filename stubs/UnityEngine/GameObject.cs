@@ -67,6 +67,15 @@ namespace UnityEngine
             return default(T);
         }
 
+        public T[] GetComponents<T>()
+        {
+            Alive();
+            List<T> found = new List<T>();
+            foreach (Component c in components)
+                if (c is T t) found.Add(t);
+            return found.ToArray();
+        }
+
         public T AddComponent<T>() where T : Component, new()
         {
             Alive();
