@@ -21,6 +21,7 @@ namespace Example
 
             string[] openers = { "gotoplay", "openpartsmenu", "openpaintmenu", "openupgradesmenu" };
             for (int n = 1; n <= 4; n++) Options(openers[n - 1], canvas, n).gameObject.AddComponent<Button>();
+            AlsoCalls[(GameObject.Find("openpaintmenu"), "showopti")] = ("savepaintbutton", "loadmopo");
             GameObject buy = Obj("selectglobalmopo", canvas);
             With<selectglobalmopo>(buy);
             Label("selectglobalmopotext", buy);
@@ -103,6 +104,7 @@ namespace Example
                 {
                     s.gold = Pic("gold"); s.silver = Pic("silver"); s.brown = Pic("brown");
                     s.targettimetogold = gold;
+                    s.challengenumber = a - 1;
                     if (a == 1) s.islocked = 0;
                 });
                 With<Image>(Obj("medal", level));

@@ -28,9 +28,11 @@ namespace Example
 
         public string Start(int scene)
         {
+            Snapshot before = new Snapshot();
             Engine.LoadScene(scene);
             Engine.Frame();
             output.WriteLine("scene " + scene + " loaded");
+            Print(before, new Snapshot(), false);
             return Take();
         }
 
@@ -87,7 +89,9 @@ namespace Example
             {
                 case "tap":
                     Need(w, 3);
-                    Tap(Named(w[1]), w[2], w.Count > 3 ? w[3] : null);
+                    GameObject button = Named(w[1]);
+                    Tap(button, w[2], w.Count > 3 ? w[3] : null);
+                    if (Scenes.AlsoCalls.TryGetValue((button, w[2]), out var also)) Tap(Named(also.target), also.method, null);
                     Engine.Frame();
                     break;
                 case "slider":

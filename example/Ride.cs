@@ -49,6 +49,7 @@ namespace Example
             camera.tag = "MainCamera";
             With<Camera>(camera);
             With<BikeCamera>(camera, c => c.speedometer = speedometer);
+            With<ImageEffectBase>(camera, e => e.shader = Asset<Shader>("imageeffect"));
             GameObject sun = Obj("Directional Light");
             With<Light>(sun);
             With<Light>(Obj("sunshafts", sun, false));

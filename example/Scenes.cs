@@ -28,6 +28,8 @@ namespace Example
 
         /// <summary>What a slider or toggle is wired to: the object and method its handler calls.</summary>
         public static readonly Dictionary<GameObject, (string target, string method)> Handlers = new Dictionary<GameObject, (string, string)>();
+        /// <summary>A second listener of a button's On Click: tapping the button's method also calls this.</summary>
+        public static readonly Dictionary<(GameObject button, string method), (string target, string method)> AlsoCalls = new Dictionary<(GameObject, string), (string, string)>();
 
         static readonly Dictionary<string, Object> art = new Dictionary<string, Object>();
         static GameObject[] previews;
@@ -38,6 +40,7 @@ namespace Example
         {
             art.Clear();
             Handlers.Clear();
+            AlsoCalls.Clear();
             for (int i = 0; i < BikePaths.Length; i++) Engine.AddPrefab(BikePaths[i], RideBike(i));
             ragdoll = Engine.AddPrefab(null, Ragdoll());
             foreach (string path in MapPaths) Engine.AddPrefab(path, Map(path));
