@@ -29,6 +29,9 @@ sealed class Game : IDisposable
         Output = host.Start(scene);
     }
 
+    /// <summary>Starts a scene again, as a new launch of the program does.</summary>
+    public void Restart(int scene) { Output = host.Start(scene); }
+
     /// <summary>Runs the commands and returns what they printed.</summary>
     public string Run(params string[] commands)
     {

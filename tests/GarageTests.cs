@@ -170,4 +170,438 @@ public class GarageTests
             Assert.Equal(90f, Get<Camera>("Main Camera").fieldOfView, 2);
         }
     }
+
+    [Fact]
+    public void G5_PartsAreShownPricedAndBought()
+    {
+        using (Game game = new Game(0, ("coins", 100000)))
+        {
+            game.Run("tap openpartsmenu showopti", "tap exhaust3 select", "tap rim2 select", "tap brake1 select");
+            Assert.True(Obj("putkenpaikka1").transform.GetChild(2).gameObject.activeSelf);
+            Assert.False(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
+            Assert.True(Obj("WheelBack1").transform.GetChild(2).gameObject.activeSelf);
+            Assert.True(Obj("WheelFront1").transform.GetChild(1).gameObject.activeSelf);
+            Assert.Equal("25000", Get<saveparts>("savepartsbutton").transform.GetChild(1).GetComponent<Text>().text);
+            game.Run("tap savepartsbutton savepartsnow");
+            Assert.Equal(75000, Pref("coins"));
+            Assert.Equal("75 000", Text("coins"));
+            Assert.Equal(new[] { 3, 2, 1 }, new[] { Pref("0exhaust"), Pref("0rim"), Pref("0brake") });
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { Pref("0exhaustpaid3"), Pref("0rimpaid2"), Pref("0brakepaid1") });
+            Assert.Equal(Offscreen, At("partsmenu"));
+            game.Run("tap savepartsbutton clear");
+            Assert.True(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
+            game.Run("tap savepartsbutton loadpartss", "wait 0.2");
+            Assert.True(Obj("putkenpaikka1").transform.GetChild(2).gameObject.activeSelf);
+            Assert.False(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
+        }
+    }
+
+    [Theory]
+    [InlineData(5, "exhaust2", 10000)]
+    [InlineData(6, "rim3", 30000)]
+    [InlineData(7, "brake4", 40000)]
+    [InlineData(10, "exhaust2", 40000)]
+    [InlineData(3, "rim1", 0)]
+    public void G5_PartPricesFollowTheBikeTier(int bike, string part, int price)
+    {
+        using (Game game = new Game(0, ("mopo", bike), ("unlocked" + bike, 1)))
+        {
+            game.Run("tap " + part + " select");
+            saveparts shop = Get<saveparts>("savepartsbutton");
+            Assert.Equal(price, shop.prize + shop.prize2 + shop.prize3);
+        }
+    }
+
+    [Fact]
+    public void G5_APaidPartCostsNothing()
+    {
+        using (Game game = new Game(0, ("0rimpaid4", 1)))
+        {
+            game.Run("tap rim4 select");
+            Assert.Equal(0, Get<saveparts>("savepartsbutton").prize2);
+        }
+    }
+
+    [Fact]
+    public void G5_TooFewCoinsOpenTheShopAndSaveNothing()
+    {
+        using (Game game = new Game(0, ("coins", 14999)))
+        {
+            game.Run("tap exhaust3 select", "tap savepartsbutton savepartsnow");
+            Assert.Equal(Vector3.zero, At("shopmenu"));
+            Assert.Equal(14999, Pref("coins"));
+            Assert.False(PlayerPrefs.HasKey("0exhaust"));
+        }
+    }
+
+    [Fact]
+    public void G6_PresetPaintIsPricedAndSaved()
+    {
+        using (Game game = new Game(0, ("coins", 100000)))
+        {
+            game.Run("tap openpaintmenu showopti", "tap paintbody5 select", "tap paintrim7 select", "tap paintchassis11 select");
+            Assert.Equal("rimcolor5", Get<Renderer>("body").material.name);
+            Assert.Equal("rimcolor7", Get<Renderer>("vanne").material.name);
+            Assert.Equal("rimcolor11", Get<Renderer>("runko").material.name);
+            Assert.Equal("55000", Obj("savepaintbutton").transform.GetChild(1).GetComponent<Text>().text);
+            string output = game.Run("tap savepaintbutton savepainttomopo");
+            Assert.Contains("scene 0 loaded", output);
+            Assert.Equal(45000, Pref("coins"));
+            Assert.Equal(new[] { 5, 7, 11 }, new[] { Pref("0bodycolor"), Pref("0rimcolor"), Pref("0chassiscolor") });
+            game.Run("wait 0.1");
+            Assert.Equal("rimcolor7", Get<Renderer>("vanne").material.name);
+        }
+    }
+
+    [Theory]
+    [InlineData(0, 6, 5000)]
+    [InlineData(0, 10, 30000)]
+    [InlineData(7, 9, 40000)]
+    [InlineData(7, 11, 60000)]
+    [InlineData(12, 7, 40000)]
+    [InlineData(12, 11, 100000)]
+    public void G6_PaintPricesFollowTheColourAndTheBikeTier(int bike, int colour, int price)
+    {
+        using (Game game = new Game(0, ("mopo", bike), ("unlocked" + bike, 1)))
+        {
+            game.Run("tap paintbody" + colour + " select");
+            Assert.Equal(price.ToString(), Obj("savepaintbutton").transform.GetChild(1).GetComponent<Text>().text);
+        }
+    }
+
+    [Fact]
+    public void G6_ColourTwelveStopsTheSpinAndOkStartsIt()
+    {
+        using (Game game = new Game(0))
+        {
+            game.Run("wait 0.2", "tap paintbody12 select");
+            Assert.Equal(0, Get<renderpyoritys>("mopo33").pyorii);
+            Assert.Equal(90f, Obj("mopo33").transform.localEulerAngles.y, 2);
+            game.Run("wait 0.2");
+            Assert.Equal(90f, Obj("mopo33").transform.localEulerAngles.y, 2);
+            game.Run("tap mopo33 ok", "wait 0.2");
+            Assert.NotEqual(90f, Obj("mopo33").transform.localEulerAngles.y, 2);
+        }
+    }
+
+    [Fact]
+    public void G6_TooFewCoinsSaveNoPaint()
+    {
+        using (Game game = new Game(0, ("coins", 4999)))
+        {
+            string output = game.Run("tap openpaintmenu showopti", "tap paintbody1 select", "tap savepaintbutton savepainttomopo");
+            Assert.DoesNotContain("scene 0 loaded", output);
+            Assert.False(PlayerPrefs.HasKey("0bodycolor"));
+            Assert.Equal(4999, Pref("coins"));
+        }
+    }
+
+    [Fact]
+    public void G7_SlidersTintThePartAndSaveColoursSavesAllFive()
+    {
+        using (Game game = new Game(0, ("mopo", 4)))
+        {
+            Assert.Equal(1, Pref("varit"));
+            Assert.Equal(0.3f, PlayerPrefs.GetFloat("44rim2color2"));
+            game.Run("tap openpaintmenu showopti", "tap savepaintbutton ischassis");
+            Assert.Equal(Color.cyan.ToString(), Get<Image>("selectchassispaint").color.ToString());
+            Assert.Equal(Color.grey.ToString(), Get<Image>("selectseatpaint").color.ToString());
+            game.Run("slider Slider1c 0.2", "slider Slider2c 0.8", "slider Slider3c 0.5");
+            Assert.Equal(new Color(0.2f, 0.5f, 0.8f).ToString(), Example.Scenes.Mat("chassiscolor").color.ToString());
+            game.Run("tap savepaintbutton savecolor");
+            Assert.Equal(new[] { 0.2f, 0.8f, 0.5f }, new[] { "4chassiscolor1", "4chassiscolor2", "4chassiscolor3" }.Select(PlayerPrefs.GetFloat));
+            Assert.Equal(0.3f, PlayerPrefs.GetFloat("4rim2color2"));
+            Assert.True(PlayerPrefs.HasKey("4seatcolor1"));
+            Assert.Equal(4, Pref("mopo"));
+            Assert.Equal(9990, At("paintmenu").x);
+        }
+    }
+
+    [Fact]
+    public void G7_ColoursAreSeededOnlyOnce()
+    {
+        using (new Game(0, ("varit", 1), ("3bodycolor1", 0.05f)))
+        {
+            Assert.Equal(0.05f, PlayerPrefs.GetFloat("3bodycolor1"));
+            Assert.False(PlayerPrefs.HasKey("3chassiscolor1"));
+        }
+    }
+
+    [Fact]
+    public void G8_UpgradesAreBoughtPerBikeAndGrowTheTurbo()
+    {
+        using (Game game = new Game(0, ("mopo", 15), ("unlocked15", 1), ("coins", 99999), ("mopo15turbo", 3)))
+        {
+            game.Run("tap openupgradesmenu showopti");
+            Assert.Equal(15, Get<buyupgrade>("buymotor1global").bikenumber);
+            Assert.Equal("3 / 10", Obj("buyturbo1global").transform.GetChild(0).GetComponent<Text>().text);
+            Assert.Equal("80000", Obj("buyturbo1global").transform.GetChild(1).GetComponent<Text>().text);
+            Assert.Equal(0.6f + 3 * 0.021f, Obj("turbo2").transform.localScale.x, 4);
+            game.Run("tap buyturbo1global click");
+            Assert.Equal(4, Pref("mopo15turbo"));
+            Assert.Equal(19999, Pref("coins"));
+            Assert.Equal(0.6f + 4 * 0.021f, Obj("turbo2").transform.localScale.x, 4);
+            game.Run("tap buybrake1global click");
+            Assert.Equal(0, Pref("mopo15brake"));
+            Assert.Equal(19999, Pref("coins"));
+        }
+    }
+
+    [Fact]
+    public void G8_LevelTenIsTheLast()
+    {
+        using (Game game = new Game(0, ("coins", 1000000), ("mopo0motor", 10)))
+        {
+            game.Run("tap openupgradesmenu showopti", "tap buymotor1global click");
+            Assert.Equal("Max", Obj("buymotor1global").transform.GetChild(1).GetComponent<Text>().text);
+            Assert.Equal(10, Pref("mopo0motor"));
+            Assert.Equal(1000000, Pref("coins"));
+        }
+    }
+
+    [Theory]
+    [InlineData("openpartsmenu", "partsmenu", "showopti", 0, 150)]
+    [InlineData("openpartsmenu", "partsmenu", "hideoptions", 9990, 150)]
+    [InlineData("openpaintmenu", "paintmenu", "hideoptions", 9990, 150)]
+    [InlineData("openupgradesmenu", "upgradeskehys", "showopti", 0, 150)]
+    [InlineData("openupgradesmenu", "upgradeskehys", "hideoptions", 9990, 150)]
+    [InlineData("gotoplay", "levelwindow", "showopti", 0, 0)]
+    [InlineData("showoptions15", "levelwindow", "hideoptions", 9990, 0)]
+    [InlineData("showoptions5", "mystatswindow", "showopti", 0, 0)]
+    [InlineData("showoptions5", "mystatswindow", "hideoptions", 9990, 0)]
+    [InlineData("showoptions600", "dailyrankingmenu", "showopti", 0, 0)]
+    [InlineData("showoptions6", "dailyrankingmenu", "hideoptions", 99990, 0)]
+    [InlineData("showoptions7", "shopmenu", "showopti", 0, 0)]
+    [InlineData("showoptions7", "shopmenu", "hideoptions", 9990, 0)]
+    [InlineData("showoptions10", "levelmenu", "showopti", 0, 0)]
+    public void G9_MenuButtonsMoveTheirPanel(string button, string panel, string method, float x, float y)
+    {
+        using (Game game = new Game(0))
+        {
+            game.Run("tap " + button + " showopti", "tap " + button + " " + method);
+            Assert.Equal(new Vector3(x, y, 0), At(panel));
+        }
+    }
+
+    [Fact]
+    public void G9_StatsRankingAndPopupButtons()
+    {
+        using (Game game = new Game(0, ("driftmeter", 120), ("driftmeter2", 5000)))
+        {
+            game.Run("tap showoptions5 showopti");
+            Assert.Equal("Longest drift: 120 M.", Text("driftingrecord"));
+            Assert.Equal("Best drift points: 5000 Points", Text("driftingrecord2"));
+            foreach (string button in new[] { "showoptions6", "showoptions66", "showoptions666" })
+            {
+                game.Run("tap " + button + " showopti");
+                Assert.NotNull(Obj("rankinglist"));
+                game.Run("tap showoptions6 hideoptions");
+                Assert.Null(Obj("rankinglist"));
+            }
+            game.Run("tap showoptions12 hideoptions");
+            Assert.Null(Obj("endlesswindow"));
+            Assert.NotNull(Obj("levelwindow"));
+        }
+    }
+
+    [Fact]
+    public void G10_LevelsAreNumberedUnlockedAndStarted()
+    {
+        using (Game game = new Game(0, ("mopo", 0), ("maaunlocked2", 1), ("maaunlocked3", 1),
+            ("101levelrecord", 24f), ("102levelrecord", 31f), ("103levelrecord", 37f)))
+        {
+            game.Run("tap showoptions10 showopti");
+            Assert.Equal("300", Obj("level300").transform.GetChild(1).GetComponent<Text>().text);
+            Assert.Equal(299, Get<startchallenge>("level300").challengenumber);
+            Assert.Equal(new[] { "gold", "silver", "brown" }, new[] { "level1", "level2", "level3" }.Select(l => Obj(l).transform.GetChild(0).GetComponent<Image>().sprite.name));
+            Assert.Equal(1, Get<startchallenge>("level4").islocked);
+            game.Run("tap level4 click");
+            Assert.Equal(0, Engine.LoadedScene);
+            Assert.Contains("scene 1 loaded", game.Run("tap level3 click"));
+            Assert.Equal(new[] { 103, 35, 0 }, new[] { Pref("maa"), Pref("targettime"), Pref("mopo") });
+        }
+    }
+
+    [Theory]
+    [InlineData(0f, null)]
+    [InlineData(24.9f, "gold")]
+    [InlineData(25f, "silver")]
+    [InlineData(26.9f, "silver")]
+    [InlineData(27f, "brown")]
+    public void G10_MedalsFollowTheMarginOverTheTargetTime(float record, string medal)
+    {
+        using (Game game = new Game(0, ("101levelrecord", record)))
+        {
+            game.Run("tap showoptions10 showopti");
+            Sprite shown = Obj("level1").transform.GetChild(0).GetComponent<Image>().sprite;
+            Assert.Equal(medal, shown == null ? null : shown.name);
+        }
+    }
+
+    [Fact]
+    public void G11_AchievementsShowWhetherTheyAreReached()
+    {
+        using (Game game = new Game(0, ("bowlings", 5), ("driftmeter", 250), ("exp", 3000)))
+        {
+            game.Run("tap showoptions14 showopti");
+            string[] reached = Enumerable.Range(1, 54).Where(n => Get<Image>("achi" + n).color.ToString() == Color.white.ToString()).Select(n => "achi" + n).ToArray();
+            Assert.Equal(new[] { "achi1", "achi2", "achi3", "achi5", "achi6", "achi9" }, reached);
+            Assert.Equal(Color.black.ToString(), Get<Image>("achi4").color.ToString());
+            game.Run("tap showoptions14 hideoptions");
+            Assert.Null(Obj("achi1"));
+        }
+    }
+
+    [Theory]
+    [InlineData("showoptions9", 0, 0)]
+    [InlineData("showoptions12", 999, 0)]
+    [InlineData("showoptions32", 666, 0)]
+    [InlineData("showoptions13", 0, 1)]
+    public void G12_RideButtonsShowTheLoadingIconAndLoadTheRide(string button, int map, int daily)
+    {
+        using (Game game = new Game(0, ("mopo", 4), ("unlocked4", 1)))
+        {
+            Get<showoptions2>(button).showopti();
+            Assert.NotNull(Obj("loadingicon(Clone)"));
+            Assert.Contains("scene 1 loaded", game.Run("wait 0.02"));
+            Assert.Equal(new[] { map, daily, 4 }, new[] { Pref("maa"), Pref("dailyevent"), Pref("mopo") });
+        }
+    }
+
+    [Fact]
+    public void G12_TracksAreBoughtOnceThenOpened()
+    {
+        using (Game game = new Game(0, ("coins", 10000), ("unlockedmaa888", 1)))
+        {
+            Assert.Equal("Select", Obj("track888").transform.GetChild(0).GetComponent<Text>().text);
+            Assert.Contains("scene 1 loaded", game.Run("tap track777 click"));
+            Assert.Equal(new[] { 0, 1, 777 }, new[] { Pref("coins"), Pref("unlockedmaa777"), Pref("maa") });
+            game.Restart(0);
+            Assert.Contains("scene 1 loaded", game.Run("tap track888 click"));
+            Assert.Equal(888, Pref("maa"));
+            game.Restart(0);
+            Assert.Equal("Select", Obj("track777").transform.GetChild(0).GetComponent<Text>().text);
+        }
+    }
+
+    [Fact]
+    public void G12_TooFewCoinsOpenNoTrack()
+    {
+        using (Game game = new Game(0, ("coins", 9999)))
+        {
+            Assert.DoesNotContain("scene 1 loaded", game.Run("tap track777 click"));
+            Assert.Equal(new[] { 9999, 0 }, new[] { Pref("coins"), Pref("unlockedmaa777") });
+        }
+    }
+
+    [Fact]
+    public void G13_TheStoreAnswersUnpaid()
+    {
+        using (Game game = new Game(0, ("coins", 100)))
+        {
+            Assert.Contains("OnInitialized: PASS", game.Output);
+            foreach (string buy in new[] { "BuyConsumable", "BuyConsumable2", "BuyConsumable3", "BuyConsumable4" })
+                Assert.Contains("OnPurchaseFailed", game.Run("tap Purchaser " + buy));
+            Assert.Contains("not found or is not available", game.Run("tap Purchaser BuySubscription"));
+            Assert.Equal(100, Pref("coins"));
+            Assert.Equal(0, Pref("ispremium"));
+            Assert.Contains("Not supported on this platform", game.Run("tap Purchaser RestorePurchases"));
+        }
+    }
+
+    [Theory]
+    [InlineData("BuyConsumable", "none", 500000, "osto1", "buybutton1", 0)]
+    [InlineData("BuyConsumable", "offer2", 200000000, "osto4", "buybutton4", 50000)]
+    [InlineData("BuyConsumable2", "none", 5000000, "osto2", "buybutton2", 0)]
+    [InlineData("BuyConsumable2", "offer1", 200000000, "osto4", "buybutton4", 50000)]
+    [InlineData("BuyConsumable3", "none", 50000000, "osto3", "buybutton3", 0)]
+    [InlineData("BuyConsumable4", "none", 200000000, "osto4", "buybutton4", 50000)]
+    public void G13_AnApprovedPurchaseGrantsItsPack(string buy, string offer, int coins, string bought, string button, int exp)
+    {
+        using (Game game = new Game(0, ("coins", 1000), (offer, 1)))
+        {
+            UnityEngine.Purchasing.UnityPurchasing.TestApprovesNextPurchase();
+            game.Run("tap Purchaser " + buy);
+            Assert.Equal(coins + 1000, Pref("coins"));
+            Assert.Equal(new[] { 1, 1 }, new[] { Pref("ispremium"), Pref(bought) });
+            Assert.Equal(exp, Pref("exp"));
+            Assert.Equal(9990, Obj(button).transform.position.x);
+            game.Restart(0);
+            Assert.Equal(9990, Obj(button).transform.position.x);
+        }
+    }
+
+    [Theory]
+    [InlineData(50001f, 0, true)]
+    [InlineData(50000f, 0, false)]
+    [InlineData(60000f, 1, false)]
+    public void G14_TheRatePromptShowsOnce(float wheelies, int rated, bool shown)
+    {
+        using (Game game = new Game(0, ("totalwheelies", wheelies), ("israted", rated)))
+        {
+            Assert.Equal(shown, Obj("rate") != null);
+            if (!shown) return;
+            Assert.Equal(Vector3.zero, At("rate"));
+            Assert.Equal(1, Pref("israted"));
+            Assert.Contains("OpenURL: http://play.google.com/store/apps/details?id=com.example.stuntgame", game.Run("tap rate openmylink"));
+            Assert.Null(Obj("rate"));
+        }
+    }
+
+    [Fact]
+    public void G15_TheRewardButtonSendsItsEventAndGoes()
+    {
+        using (Game game = new Game(0))
+        {
+            Assert.Contains("analytics avaatriplan {avaatriplan=}", game.Run("tap rewardd click"));
+            Assert.Null(Obj("rewardd"));
+        }
+    }
+
+    [Fact]
+    public void G16_EventsCarryTheSavedValues()
+    {
+        using (Game game = new Game(0, ("coins", 500), ("mopo", 3), ("maa", 666), ("howmanyday", 4)))
+        {
+            Assert.Contains("analytics bikesiin {coinssei=500, bike=3}", game.Run("tap eventtracker bikesiin"));
+            Assert.Contains("analytics tracks {track=666}", game.Run("tap eventtracker tracks"));
+            Assert.Contains("analytics doublecoins {coins=500}", game.Run("tap eventtracker doublecoins"));
+            Assert.Contains("analytics playday {dayis=4}", game.Run("tap eventtracker playday"));
+            Assert.Contains("analytics ostaapartsin {ostaapartsin=}", game.Run("tap eventtracker ostaapartsin"));
+        }
+    }
+
+    [Theory]
+    [InlineData(0, "renderplace", "deletee")]
+    [InlineData(1, "restart", "removeall")]
+    public void G17_ErasingProgressMakesTheNextStartAFirstLaunch(int scene, string button, string method)
+    {
+        using (Game game = new Game(scene, ("coins", 5000), ("newplayergarages", 1), ("varit", 1), ("shadow", 3)))
+        {
+            game.Run("tap " + button + " " + method);
+            Assert.False(PlayerPrefs.HasKey("coins"));
+            game.Restart(0);
+            Assert.NotNull(Obj("newplayerhelpergarage(Clone)"));
+            Assert.Equal(new[] { 2, 1, 1 }, new[] { Pref("shadow"), Pref("newplayergarages"), Pref("varit") });
+        }
+    }
+
+    [Fact]
+    public void G18_SpinnersTurnAndPropsShowOneAtRandom()
+    {
+        using (Game game = new Game(0))
+        {
+            game.Run("wait 0.5");
+            Assert.Equal(26f, Obj("fan").transform.localEulerAngles.z, 2);
+            Assert.NotEqual(Vector3.zero, Obj("tyre0").transform.localEulerAngles);
+            foreach (var (props, count) in new[] { ("cars", 3), ("props", 6), ("showbikes", 2) })
+                Assert.Single(Enumerable.Range(0, count), i => Obj(props).transform.GetChild(i).gameObject.activeSelf);
+            for (int n = 0; n < 5; n++)
+            {
+                game.Run("tap cars checknow", "tap props checknow");
+                Assert.Single(Enumerable.Range(0, 3), i => Obj("cars").transform.GetChild(i).gameObject.activeSelf);
+                Assert.Single(Enumerable.Range(0, 6), i => Obj("props").transform.GetChild(i).gameObject.activeSelf);
+            }
+        }
+    }
 }
