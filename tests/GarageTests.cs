@@ -188,8 +188,12 @@ public class GarageTests
             Assert.Equal(new[] { 3, 2, 1 }, new[] { Pref("0exhaust"), Pref("0rim"), Pref("0brake") });
             Assert.Equal(new[] { 1, 1, 1 }, new[] { Pref("0exhaustpaid3"), Pref("0rimpaid2"), Pref("0brakepaid1") });
             Assert.Equal(Offscreen, At("partsmenu"));
-            game.Run("tap savepartsbutton clear");
+            game.Run("tap mopo33 stop", "tap savepartsbutton clear");
             Assert.True(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
+            game.Run("tap bikespawn changeparts2");
+            Assert.True(Obj("WheelBack1").transform.GetChild(2).gameObject.activeSelf);
+            Assert.False(Obj("WheelBack1").transform.GetChild(1).gameObject.activeSelf);
+            game.Run("tap savepartsbutton clear");
             game.Run("tap savepartsbutton loadpartss", "wait 0.2");
             Assert.True(Obj("putkenpaikka1").transform.GetChild(2).gameObject.activeSelf);
             Assert.False(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
@@ -250,6 +254,18 @@ public class GarageTests
             Assert.Equal(new[] { 5, 7, 11 }, new[] { Pref("0bodycolor"), Pref("0rimcolor"), Pref("0chassiscolor") });
             game.Run("wait 0.1");
             Assert.Equal("rimcolor7", Get<Renderer>("vanne").material.name);
+        }
+    }
+
+    [Fact]
+    public void G6_BikeSixTakesItsMaterialLayouts()
+    {
+        using (Game game = new Game(0, ("mopo", 6), ("unlocked6", 1)))
+        {
+            game.Run("tap paintbody3 select", "tap paintchassis9 select");
+            Assert.Equal("reff defaultmusta rimcolor3", string.Join(" ", Get<Renderer>("body").materials.Select(m => m.name)));
+            Assert.Equal("reff rimcolor3", string.Join(" ", Get<Renderer>("Steer").materials.Select(m => m.name)));
+            Assert.Equal("rimcolor8 rimcolor9", string.Join(" ", Get<Renderer>("crossirunko").materials.Select(m => m.name)));
         }
     }
 
