@@ -57,8 +57,6 @@ namespace UnityEngine
             Engine.Refresh(this);
         }
 
-        public bool CompareTag(string t) { return tag == t; }
-
         public T GetComponent<T>()
         {
             Alive();
@@ -112,7 +110,6 @@ namespace UnityEngine
         public GameObject gameObject { get { owner.Alive(); return owner; } }
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return owner.name; } set { owner.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
     }
@@ -136,7 +133,5 @@ namespace UnityEngine
 
         /// <summary>Calls the named method after time seconds, then every repeatRate seconds, in scaled time.</summary>
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.InvokeRepeating(this, methodName, time, repeatRate); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 }

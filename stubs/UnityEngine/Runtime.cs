@@ -10,7 +10,6 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1f;
         /// <summary>Scaled seconds of the current frame.</summary>
         public static float deltaTime { get { return Engine.deltaTime; } }
-        public static float time { get { return (float)Engine.time; } }
     }
 
     public static class Random
