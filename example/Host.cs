@@ -241,10 +241,10 @@ namespace Example
         /// <summary>What the player can see of the scene, the saved prefs and the engine's settings.</summary>
         class Snapshot
         {
-            public readonly Dictionary<GameObject, Dictionary<string, string>> objects = new Dictionary<GameObject, Dictionary<string, string>>();
+            public readonly Dictionary<GameObject, Dictionary<string, string>> objects = new Dictionary<GameObject, Dictionary<string, string>>(ReferenceEqualityComparer.Instance);
             public readonly SortedDictionary<string, string> prefs = PlayerPrefs.All();
             public readonly Dictionary<string, string> globals = new Dictionary<string, string>();
-            public readonly Dictionary<GameObject, GameObject> parents = new Dictionary<GameObject, GameObject>();
+            public readonly Dictionary<GameObject, GameObject> parents = new Dictionary<GameObject, GameObject>(ReferenceEqualityComparer.Instance);
 
             public Snapshot()
             {

@@ -39,8 +39,6 @@ namespace Example
         public static void Register()
         {
             art.Clear();
-            Handlers.Clear();
-            AlsoCalls.Clear();
             for (int i = 0; i < BikePaths.Length; i++) Engine.AddPrefab(BikePaths[i], RideBike(i));
             ragdoll = Engine.AddPrefab(null, Ragdoll());
             foreach (string path in MapPaths) Engine.AddPrefab(path, Map(path));
@@ -54,11 +52,18 @@ namespace Example
             helperGarage = Engine.AddPrefab(null, Popup("newplayerhelpergarage", "Pick a bike and press Play"));
             dailyEvent = Engine.AddPrefab(null, new GameObject("dailyevent"));
             pig = Engine.AddPrefab(null, new GameObject("pigeffect"));
-            Engine.AddScene(0, Garage);
-            Engine.AddScene(1, Ride);
+            Engine.AddScene(0, () => Build(Garage));
+            Engine.AddScene(1, () => Build(Ride));
         }
 
         // ---- helpers ----
+
+        static void Build(Action scene)
+        {
+            Handlers.Clear();
+            AlsoCalls.Clear();
+            scene();
+        }
 
         static GameObject Obj(string name, GameObject parent = null, bool active = true)
         {
