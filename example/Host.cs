@@ -64,11 +64,9 @@ namespace Example
 
         static List<string> Split(string line)
         {
-            List<string> words = new List<string>();
-            foreach (string part in line.Trim().Split('"'))
-                words.Add(part);
+            string[] words = line.Trim().Split('"');
             List<string> result = new List<string>();
-            for (int i = 0; i < words.Count; i++)
+            for (int i = 0; i < words.Length; i++)
                 if (i % 2 == 1) result.Add(words[i]);
                 else result.AddRange(words[i].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries));
             return result;
@@ -81,6 +79,13 @@ namespace Example
             GameObject go = GameObject.Find(name);
             if (go == null) throw new ArgumentException("no active object named " + name);
             return go;
+        }
+
+        static T Part<T>(GameObject go) where T : Component
+        {
+            T part = go.GetComponent<T>();
+            if (part == null) throw new ArgumentException(go.name + " has no " + typeof(T).Name);
+            return part;
         }
 
         void Do(List<string> w)
@@ -97,13 +102,13 @@ namespace Example
                 case "slider":
                     Need(w, 3);
                     GameObject slider = Named(w[1]);
-                    slider.GetComponent<Slider>().value = Number(w[2]);
+                    Part<Slider>(slider).value = Number(w[2]);
                     Handle(slider);
                     break;
                 case "toggle":
                     Need(w, 3);
                     GameObject toggle = Named(w[1]);
-                    toggle.GetComponent<Toggle>().isOn = w[2] == "on";
+                    Part<Toggle>(toggle).isOn = w[2] == "on";
                     Handle(toggle);
                     break;
                 case "drag":
