@@ -44,12 +44,12 @@ namespace Example
             foreach (string path in MapPaths) Engine.AddPrefab(path, Map(path));
             previews = new GameObject[BikePaths.Length];
             for (int i = 0; i < BikePaths.Length; i++) previews[i] = Engine.AddPrefab(null, Preview(i));
-            coinPopup = Engine.AddPrefab(null, Popup("coinpopup", "+0 Coins"));
+            coinPopup = Engine.AddPrefab(null, Label("coinpopup", null, "+0 Coins").gameObject);
             coinPopup.AddComponent<coinprefab>();
-            loading = Engine.AddPrefab(null, Popup("loadingicon", "Loading..."));
-            helper = Engine.AddPrefab(null, Popup("newplayerhelper", "Tilt to steer, hold to ride"));
+            loading = Engine.AddPrefab(null, Label("loadingicon", null, "Loading...").gameObject);
+            helper = Engine.AddPrefab(null, Label("newplayerhelper", null, "Tilt to steer, hold to ride").gameObject);
             helper.AddComponent<stopall>();
-            helperGarage = Engine.AddPrefab(null, Popup("newplayerhelpergarage", "Pick a bike and press Play"));
+            helperGarage = Engine.AddPrefab(null, Label("newplayerhelpergarage", null, "Pick a bike and press Play").gameObject);
             dailyEvent = Engine.AddPrefab(null, new GameObject("dailyevent"));
             pig = Engine.AddPrefab(null, new GameObject("pigeffect"));
             Engine.AddScene(0, () => Build(Garage));
@@ -83,13 +83,6 @@ namespace Example
         static Text Label(string name, GameObject parent, string text = "")
         {
             return With<Text>(Obj(name, parent), t => t.text = text);
-        }
-
-        static GameObject Popup(string name, string text)
-        {
-            GameObject go = Obj(name);
-            With<Text>(go, t => t.text = text);
-            return go;
         }
 
         static T Asset<T>(string name) where T : Object, new()

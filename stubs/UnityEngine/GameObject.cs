@@ -13,12 +13,8 @@ namespace UnityEngine
         public string tag = "Untagged";
 
         /// <summary>A new object enters the loaded scene, as in Unity; the host turns prefabs into assets.</summary>
-        public GameObject(string name)
+        public GameObject(string name) : this(name, true)
         {
-            this.name = name;
-            ownTransform = new Transform();
-            Attach(ownTransform);
-            inScene = true;
             Engine.roots.Add(this);
         }
 
