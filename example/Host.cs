@@ -28,11 +28,8 @@ namespace Example
 
         public string Start(int scene)
         {
-            Snapshot before = new Snapshot();
             Engine.LoadScene(scene);
-            Engine.Frame();
-            output.WriteLine("scene " + scene + " loaded");
-            Print(before, new Snapshot(), false);
+            FirstFrame();
             return Take();
         }
 
@@ -49,10 +46,22 @@ namespace Example
                 output.WriteLine(e.Message);
                 return Take();
             }
-            Snapshot after = new Snapshot();
-            if (Engine.Loads != loads) output.WriteLine("scene " + Engine.LoadedScene + " loaded");
-            Print(before, after, Engine.Loads == loads);
+            Print(before, new Snapshot(), Engine.Loads == loads);
+            if (Engine.Loads != loads) FirstFrame();
             return Take();
+        }
+
+        /// <summary>
+        /// As in the player, a newly loaded scene runs its first frame (its Start calls) before any
+        /// input reaches it; prints what that frame set up.
+        /// </summary>
+        void FirstFrame()
+        {
+            output.WriteLine("scene " + Engine.LoadedScene + " loaded");
+            if (!Engine.FirstFrameDue) return;
+            Snapshot before = new Snapshot();
+            Engine.Frame();
+            Print(before, new Snapshot(), true);
         }
 
         string Take()

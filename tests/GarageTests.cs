@@ -480,7 +480,7 @@ public class GarageTests
             Get<showoptions2>(button).showopti();
             Assert.NotNull(Obj("loadingicon(Clone)"));
             Assert.Contains("scene 1 loaded", game.Run("wait 0.02"));
-            Assert.Equal(new[] { map, daily, 4 }, new[] { Pref("maa"), Pref("dailyevent"), Pref("mopo") });
+            Assert.Equal(new[] { map, daily, 4 }, new[] { Pref("maa"), Obj("dailyevent") == null ? 0 : 1, Pref("mopo") });
         }
     }
 

@@ -228,9 +228,9 @@ public class RideTests
         {
             Assert.Contains("scene 1 loaded", game.Run("tap gamemenu " + method));
             Assert.Equal(1, Pref(key));
-            game.Run("wait 0.02", "tap gamemenu " + method);
+            game.Run("tap gamemenu " + method);
             Assert.Equal(0, Pref(key));
-            game.Run("wait 0.02", "tap gamemenu " + method);
+            game.Run("tap gamemenu " + method);
             Assert.Equal(1, Pref(key));
         }
     }
