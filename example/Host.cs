@@ -142,8 +142,7 @@ namespace Example
                     break;
                 case "move":
                     Need(w, 5);
-                    Named(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4]));
-                    Engine.Frame();
+                    Move(Named(w[1]), new Vector3(Number(w[2]), Number(w[3]), Number(w[4])), w.Count > 5 ? Number(w[5]) : 0);
                     break;
                 case "wait":
                     Need(w, 2);
@@ -163,7 +162,7 @@ namespace Example
                     foreach (var kv in PlayerPrefs.All()) output.WriteLine(kv.Key + " = " + kv.Value);
                     break;
                 default:
-                    throw new ArgumentException("commands: tap OBJECT METHOD [NUMBER], slider OBJECT VALUE, toggle OBJECT on|off, drag X1 Y1 X2 Y2, pinch D1 D2, tilt X, move OBJECT X Y Z, wait SECONDS, screen, prefs");
+                    throw new ArgumentException("commands: tap OBJECT METHOD [NUMBER], slider OBJECT VALUE, toggle OBJECT on|off, drag X1 Y1 X2 Y2, pinch D1 D2, tilt X, move OBJECT X Y Z [SECONDS], wait SECONDS, screen, prefs");
             }
         }
 
@@ -176,6 +175,23 @@ namespace Example
         {
             Input.touches = touches;
             Engine.Frame();
+        }
+
+        /// <summary>
+        /// Puts the object at the end at rest, or with seconds takes it there in a straight line, an
+        /// even step a frame, its Rigidbody's velocity being that speed; it keeps that velocity after.
+        /// </summary>
+        static void Move(GameObject go, Vector3 end, float seconds)
+        {
+            Vector3 start = go.transform.position;
+            int frames = seconds > 0 ? Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)) : 1;
+            Rigidbody body = go.GetComponent<Rigidbody>();
+            for (int i = 1; i <= frames && go != null; i++)
+            {
+                go.transform.position = start + (end - start) * ((float)i / frames);
+                if (body != null) body.velocity = seconds > 0 ? (end - start) / seconds : Vector3.zero;
+                Engine.Frame();
+            }
         }
 
         /// <summary>A slider or toggle calls the handler it is wired to, like a tap.</summary>

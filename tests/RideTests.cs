@@ -263,8 +263,7 @@ public class RideTests
     {
         using (Game game = new Game(1))
         {
-            Get<Rigidbody>("mopo").velocity = new Vector3(10, 0, 0);
-            game.Run("wait 0.1");
+            game.Run("move mopo 10 0.5 0 1");
             Assert.Equal("36 Km/h", Text("speedometer"));
             game.Run("tap settings changespeed");
             Assert.Equal("22 Mph", Text("speedometer"));
@@ -284,12 +283,12 @@ public class RideTests
     {
         using (Game game = new Game(1, ("coins", 50), ("bowlings", 2), ("dailyevent", daily)))
         {
-            Get<Rigidbody>("mopo").velocity = new Vector3(0, 0, 2);
             game.Run("wait 1.1");
             Assert.Equal(1, Get<kavelija>("kavelija").ready);
             Assert.True(Get<Animation>("kavelija").enabled);
             Vector3 walker = Obj("kavelija").transform.position;
-            string output = game.Run("move mopo " + walker.x + " " + walker.y + " " + (walker.z - 1));
+            string output = game.Run("move mopo " + walker.x + " " + walker.y + " " + (walker.z - 1.62f),
+                "move mopo " + walker.x + " " + walker.y + " " + (walker.z - 1.58f) + " 0.02");
             Assert.Contains("sound sound1: record", output);
             Assert.Null(Obj("kavelija"));
             Assert.Equal(new[] { 50 + reward, 3 }, new[] { Pref("coins"), Pref("bowlings") });
