@@ -185,11 +185,12 @@ namespace Example
         {
             Vector3 start = go.transform.position;
             int frames = seconds > 0 ? Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime)) : 1;
+            Vector3 velocity = seconds > 0 ? (end - start) / seconds : Vector3.zero;
             Rigidbody body = go.GetComponent<Rigidbody>();
             for (int i = 1; i <= frames && go != null; i++)
             {
                 go.transform.position = start + (end - start) * ((float)i / frames);
-                if (body != null) body.velocity = seconds > 0 ? (end - start) / seconds : Vector3.zero;
+                if (body != null) body.velocity = velocity;
                 Engine.Frame();
             }
         }
