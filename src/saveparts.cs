@@ -392,15 +392,23 @@ public class saveparts : MonoBehaviour
         GameObject.Find("putkenpaikka1").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("putkenpaikka1").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("putkenpaikka1").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("putkenpaikka1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("putkenpaikka1").transform.GetChild(4).gameObject.SetActive(false);
         GameObject.Find("WheelBack1").transform.GetChild(1).gameObject.SetActive(true);
         GameObject.Find("WheelBack1").transform.GetChild(2).gameObject.SetActive(false);
         GameObject.Find("WheelBack1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("WheelBack1").transform.GetChild(4).gameObject.SetActive(false);
+        GameObject.Find("WheelBack1").transform.GetChild(5).gameObject.SetActive(false);
         GameObject.Find("WheelFront1").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("WheelFront1").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("WheelFront1").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("WheelFront1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("WheelFront1").transform.GetChild(4).gameObject.SetActive(false);
         GameObject.Find("Steer1").transform.GetChild(0).gameObject.SetActive(true);
         GameObject.Find("Steer1").transform.GetChild(1).gameObject.SetActive(false);
         GameObject.Find("Steer1").transform.GetChild(2).gameObject.SetActive(false);
+        GameObject.Find("Steer1").transform.GetChild(3).gameObject.SetActive(false);
+        GameObject.Find("Steer1").transform.GetChild(4).gameObject.SetActive(false);
     }
 
     /// <summary>

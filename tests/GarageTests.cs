@@ -197,6 +197,11 @@ public class GarageTests
             game.Run("tap savepartsbutton loadpartss", "wait 0.2");
             Assert.True(Obj("putkenpaikka1").transform.GetChild(2).gameObject.activeSelf);
             Assert.False(Obj("putkenpaikka1").transform.GetChild(0).gameObject.activeSelf);
+            game.Run("tap exhaust5 select", "tap rim5 select", "tap brake5 select", "tap savepartsbutton clear");
+            Assert.False(Obj("putkenpaikka1").transform.GetChild(4).gameObject.activeSelf);
+            Assert.False(Obj("WheelBack1").transform.GetChild(5).gameObject.activeSelf);
+            Assert.False(Obj("WheelFront1").transform.GetChild(4).gameObject.activeSelf);
+            Assert.False(Obj("Steer1").transform.GetChild(4).gameObject.activeSelf);
         }
     }
 
