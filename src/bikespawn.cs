@@ -394,6 +394,7 @@ public class bikespawn : MonoBehaviour
             gameObject27.transform.localPosition = GameObject.Find("spawnplace").transform.position;
             gameObject27.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
             gameObject27.name = "mopo";
+            GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 27)
         {
