@@ -144,7 +144,7 @@ public class bikespawn : MonoBehaviour
         {
             try
             {
-                if ((bool)GameObject.Find("dailyevent"))
+                if (GameObject.Find("dailyevent"))
                 {
                     Object.Destroy(GameObject.Find("dailyevent").gameObject);
                 }
@@ -196,284 +196,284 @@ public class bikespawn : MonoBehaviour
         // to 36 spawns no bike at all.
         if (moponumero == 0)
         {
-            GameObject gameObject = Object.Instantiate(Resources.Load("mopo1skootteri"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo1skootteri"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
             // The world position of "spawnplace" is assigned as a local position. This matches
             // only while the new object has no parent, which is the case right after Instantiate.
-            gameObject.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject.name = "mopo";
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             // Only some bikes swap in the slow tachometer sprite. The others keep whatever sprite
             // the gauge already shows, including one left by a previous bike.
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 1)
         {
-            GameObject gameObject2 = Object.Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject2.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject2.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject2.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 2)
         {
-            GameObject gameObject3 = Object.Instantiate(Resources.Load("mopo3minikrossi"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject3.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject3.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject3.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo3minikrossi"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 3)
         {
-            GameObject gameObject4 = Object.Instantiate(Resources.Load("mopo4manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject4.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject4.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject4.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo4manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 4)
         {
-            GameObject gameObject5 = Object.Instantiate(Resources.Load("mopo5skootteri2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject5.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject5.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject5.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo5skootteri2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 5)
         {
-            GameObject gameObject6 = Object.Instantiate(Resources.Load("mopo6kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject6.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject6.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject6.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo6kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 6)
         {
-            GameObject gameObject7 = Object.Instantiate(Resources.Load("mopo7cross250cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject7.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject7.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject7.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo7cross250cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 7)
         {
-            GameObject gameObject8 = Object.Instantiate(Resources.Load("mopo8streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject8.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject8.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject8.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo8streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 8)
         {
-            GameObject gameObject9 = Object.Instantiate(Resources.Load("mopo9harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject9.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject9.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject9.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo9harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 9)
         {
-            GameObject gameObject10 = Object.Instantiate(Resources.Load("mopo10fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject10.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject10.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject10.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo10fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 10)
         {
-            GameObject gameObject11 = Object.Instantiate(Resources.Load("mopo11cross350cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject11.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject11.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject11.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo11cross350cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 11)
         {
-            GameObject gameObject12 = Object.Instantiate(Resources.Load("mopo12cross500cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject12.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject12.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject12.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo12cross500cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 12)
         {
-            GameObject gameObject13 = Object.Instantiate(Resources.Load("mopo13pv1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject13.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject13.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject13.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo13pv1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 13)
         {
-            GameObject gameObject14 = Object.Instantiate(Resources.Load("mopo14streetbike1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject14.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject14.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject14.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo14streetbike1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 14)
         {
-            GameObject gameObject15 = Object.Instantiate(Resources.Load("mopo15turbosuzuki1000"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject15.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject15.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject15.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo15turbosuzuki1000"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 15)
         {
-            GameObject gameObject16 = Object.Instantiate(Resources.Load("mopo16turbonaked"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject16.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject16.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject16.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo16turbonaked"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 16)
         {
-            GameObject gameObject17 = Object.Instantiate(Resources.Load("mopo17turbobusa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject17.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject17.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject17.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo17turbobusa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 17)
         {
-            GameObject gameObject18 = Object.Instantiate(Resources.Load("mopo18pv2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject18.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject18.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject18.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo18pv2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 18)
         {
-            GameObject gameObject19 = Object.Instantiate(Resources.Load("mopo19r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject19.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject19.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject19.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo19r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 19)
         {
-            GameObject gameObject20 = Object.Instantiate(Resources.Load("mopo20jatkettu1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject20.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject20.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject20.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo20jatkettu1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 20)
         {
-            GameObject gameObject21 = Object.Instantiate(Resources.Load("mopo21busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject21.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject21.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject21.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo21busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 21)
         {
-            GameObject gameObject22 = Object.Instantiate(Resources.Load("mopo22buell"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject22.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject22.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject22.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo22buell"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 22)
         {
-            GameObject gameObject23 = Object.Instantiate(Resources.Load("mopo23hypermotard"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject23.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject23.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject23.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo23hypermotard"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 23)
         {
-            GameObject gameObject24 = Object.Instantiate(Resources.Load("mopo24monstermanki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject24.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject24.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject24.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo24monstermanki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 24)
         {
-            GameObject gameObject25 = Object.Instantiate(Resources.Load("mopo25pv3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject25.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject25.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject25.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo25pv3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 25)
         {
-            GameObject gameObject26 = Object.Instantiate(Resources.Load("mopo26r1turbo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject26.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject26.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject26.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo26r1turbo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 26)
         {
-            GameObject gameObject27 = Object.Instantiate(Resources.Load("mopo27v10"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject27.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject27.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject27.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo27v10"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 27)
         {
-            GameObject gameObject28 = Object.Instantiate(Resources.Load("mopo28turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject28.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject28.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject28.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo28turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 28)
         {
-            GameObject gameObject29 = Object.Instantiate(Resources.Load("mopo29busanos"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject29.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject29.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject29.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo29busanos"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 29)
         {
-            GameObject gameObject30 = Object.Instantiate(Resources.Load("mopo30isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject30.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject30.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject30.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo30isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 30)
         {
-            GameObject gameObject31 = Object.Instantiate(Resources.Load("mopo31r3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject31.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject31.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject31.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo31r3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 31)
         {
-            GameObject gameObject32 = Object.Instantiate(Resources.Load("mopo32stuntfreakteam"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject32.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject32.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject32.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo32stuntfreakteam"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 32)
         {
-            GameObject gameObject33 = Object.Instantiate(Resources.Load("mopo33trial"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject33.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject33.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject33.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo33trial"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 33)
         {
-            GameObject gameObject34 = Object.Instantiate(Resources.Load("mopo34fatass"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject34.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject34.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject34.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo34fatass"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 34)
         {
-            GameObject gameObject35 = Object.Instantiate(Resources.Load("mopo35kick"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject35.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject35.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject35.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo35kick"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 35)
         {
-            GameObject gameObject36 = Object.Instantiate(Resources.Load("mopo36stunt"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject36.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject36.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject36.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo36stunt"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 36)
         {
-            GameObject gameObject37 = Object.Instantiate(Resources.Load("mopo37cafe"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject37.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject37.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject37.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo37cafe"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         // Runs after the new bike exists, so the camera can bind to the new parts.
         GameObject.Find("Main Camera").SendMessage("findparts2");
         // changeparts3 waits one second first, so that the deferred destroy has removed the old
         // "mopo", "WheelFront" and "WheelBack" before the lookups by name run.
-        base.gameObject.SendMessage("changeparts3");
+        gameObject.SendMessage("changeparts3");
     }
 
     /// <summary>
@@ -489,15 +489,15 @@ public class bikespawn : MonoBehaviour
         // city. Any other value spawns no map.
         if (maa == 0)
         {
-            GameObject gameObject = Object.Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject.transform.localPosition = new Vector3(0f, 0.1f, 0f);
-            GameObject gameObject2 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2c"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject2.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject map = Object.Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            map.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject maplayer = Object.Instantiate(Resources.Load("CityPrefabWithColliders2c"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            maplayer.transform.localPosition = new Vector3(0f, 0.1f, 0f);
         }
         else if (maa == 666)
         {
-            GameObject gameObject3 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2d"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject3.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject map = Object.Instantiate(Resources.Load("CityPrefabWithColliders2d"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            map.transform.localPosition = new Vector3(0f, 0.1f, 0f);
             // Maps 666 and 888 also switch the skybox and set the light's first child to white.
             // Other maps leave the render settings as they are, even after visiting one of these
             // maps earlier in the same session.
@@ -506,297 +506,297 @@ public class bikespawn : MonoBehaviour
         }
         else if (maa == 777)
         {
-            GameObject gameObject4 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2e"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            GameObject map = Object.Instantiate(Resources.Load("CityPrefabWithColliders2e"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
             // This map sits higher (y 3.9) than the others (y 0.1).
-            gameObject4.transform.localPosition = new Vector3(0f, 3.9f, 0f);
+            map.transform.localPosition = new Vector3(0f, 3.9f, 0f);
         }
         else if (maa == 888)
         {
-            GameObject gameObject5 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2f"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject5.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject map = Object.Instantiate(Resources.Load("CityPrefabWithColliders2f"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            map.transform.localPosition = new Vector3(0f, 0.1f, 0f);
             RenderSettings.skybox = secondSkybox;
             GameObject.Find("Directional Light").transform.GetChild(0).GetComponent<Light>().color = Color.white;
         }
         else if (maa == 999)
         {
-            GameObject gameObject6 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject6.transform.localPosition = new Vector3(0f, 0.1f, 0f);
-            GameObject gameObject7 = Object.Instantiate(Resources.Load("CityPrefabWithColliders2b"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject7.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject map = Object.Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            map.transform.localPosition = new Vector3(0f, 0.1f, 0f);
+            GameObject maplayer = Object.Instantiate(Resources.Load("CityPrefabWithColliders2b"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            maplayer.transform.localPosition = new Vector3(0f, 0.1f, 0f);
             // Renamed so other code can find this layer by its plain name, without the "(Clone)"
             // suffix.
-            gameObject7.gameObject.name = "CityPrefabWithColliders2b";
+            maplayer.gameObject.name = "CityPrefabWithColliders2b";
         }
         moponumero = PlayerPrefs.GetInt("mopo");
         if (moponumero == 0)
         {
-            GameObject gameObject8 = Object.Instantiate(Resources.Load("mopo1skootteri"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject8.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject8.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject8.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo1skootteri"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 1)
         {
-            GameObject gameObject9 = Object.Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject9.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject9.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject9.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 2)
         {
-            GameObject gameObject10 = Object.Instantiate(Resources.Load("mopo3minikrossi"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject10.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject10.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject10.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo3minikrossi"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 3)
         {
-            GameObject gameObject11 = Object.Instantiate(Resources.Load("mopo4manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject11.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject11.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject11.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo4manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 4)
         {
-            GameObject gameObject12 = Object.Instantiate(Resources.Load("mopo5skootteri2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject12.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject12.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject12.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo5skootteri2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 5)
         {
-            GameObject gameObject13 = Object.Instantiate(Resources.Load("mopo6kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject13.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject13.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject13.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo6kevari1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 6)
         {
-            GameObject gameObject14 = Object.Instantiate(Resources.Load("mopo7cross250cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject14.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject14.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject14.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo7cross250cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 7)
         {
-            GameObject gameObject15 = Object.Instantiate(Resources.Load("mopo8streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject15.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject15.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject15.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo8streetbike600cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 8)
         {
-            GameObject gameObject16 = Object.Instantiate(Resources.Load("mopo9harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject16.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject16.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject16.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo9harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 9)
         {
-            GameObject gameObject17 = Object.Instantiate(Resources.Load("mopo10fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject17.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject17.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject17.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo10fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 10)
         {
-            GameObject gameObject18 = Object.Instantiate(Resources.Load("mopo11cross350cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject18.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject18.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject18.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo11cross350cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 11)
         {
-            GameObject gameObject19 = Object.Instantiate(Resources.Load("mopo12cross500cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject19.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject19.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject19.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo12cross500cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 12)
         {
-            GameObject gameObject20 = Object.Instantiate(Resources.Load("mopo13pv1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject20.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject20.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject20.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo13pv1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 13)
         {
-            GameObject gameObject21 = Object.Instantiate(Resources.Load("mopo14streetbike1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject21.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject21.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject21.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo14streetbike1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 14)
         {
-            GameObject gameObject22 = Object.Instantiate(Resources.Load("mopo15turbosuzuki1000"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject22.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject22.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject22.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo15turbosuzuki1000"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 15)
         {
-            GameObject gameObject23 = Object.Instantiate(Resources.Load("mopo16turbonaked"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject23.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject23.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject23.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo16turbonaked"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 16)
         {
-            GameObject gameObject24 = Object.Instantiate(Resources.Load("mopo17turbobusa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject24.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject24.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject24.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo17turbobusa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 17)
         {
-            GameObject gameObject25 = Object.Instantiate(Resources.Load("mopo18pv2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject25.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject25.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject25.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo18pv2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 18)
         {
-            GameObject gameObject26 = Object.Instantiate(Resources.Load("mopo19r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject26.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject26.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject26.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo19r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 19)
         {
-            GameObject gameObject27 = Object.Instantiate(Resources.Load("mopo20jatkettu1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject27.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject27.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject27.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo20jatkettu1000cc"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 20)
         {
-            GameObject gameObject28 = Object.Instantiate(Resources.Load("mopo21busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject28.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject28.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject28.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo21busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 21)
         {
-            GameObject gameObject29 = Object.Instantiate(Resources.Load("mopo22buell"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject29.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject29.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject29.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo22buell"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 22)
         {
-            GameObject gameObject30 = Object.Instantiate(Resources.Load("mopo23hypermotard"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject30.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject30.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject30.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo23hypermotard"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 23)
         {
-            GameObject gameObject31 = Object.Instantiate(Resources.Load("mopo24monstermanki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject31.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject31.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject31.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo24monstermanki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 24)
         {
-            GameObject gameObject32 = Object.Instantiate(Resources.Load("mopo25pv3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject32.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject32.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject32.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo25pv3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 25)
         {
-            GameObject gameObject33 = Object.Instantiate(Resources.Load("mopo26r1turbo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject33.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject33.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject33.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo26r1turbo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 26)
         {
-            GameObject gameObject34 = Object.Instantiate(Resources.Load("mopo27v10"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject34.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject34.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject34.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo27v10"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 27)
         {
-            GameObject gameObject35 = Object.Instantiate(Resources.Load("mopo28turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject35.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject35.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject35.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo28turbinebike"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 28)
         {
-            GameObject gameObject36 = Object.Instantiate(Resources.Load("mopo29busanos"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject36.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject36.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject36.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo29busanos"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 29)
         {
-            GameObject gameObject37 = Object.Instantiate(Resources.Load("mopo30isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject37.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject37.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject37.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo30isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 30)
         {
-            GameObject gameObject38 = Object.Instantiate(Resources.Load("mopo31r3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject38.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject38.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject38.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo31r3"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 31)
         {
-            GameObject gameObject39 = Object.Instantiate(Resources.Load("mopo32stuntfreakteam"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject39.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject39.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject39.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo32stuntfreakteam"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 32)
         {
-            GameObject gameObject40 = Object.Instantiate(Resources.Load("mopo33trial"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject40.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject40.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject40.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo33trial"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 33)
         {
-            GameObject gameObject41 = Object.Instantiate(Resources.Load("mopo34fatass"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject41.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject41.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject41.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo34fatass"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 34)
         {
-            GameObject gameObject42 = Object.Instantiate(Resources.Load("mopo35kick"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject42.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject42.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject42.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo35kick"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         else if (moponumero == 35)
         {
-            GameObject gameObject43 = Object.Instantiate(Resources.Load("mopo36stunt"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject43.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject43.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject43.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo36stunt"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
         }
         else if (moponumero == 36)
         {
-            GameObject gameObject44 = Object.Instantiate(Resources.Load("mopo37cafe"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-            gameObject44.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            gameObject44.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-            gameObject44.name = "mopo";
+            GameObject mopo = Object.Instantiate(Resources.Load("mopo37cafe"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            mopo.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+            mopo.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+            mopo.name = "mopo";
             GameObject.Find("Tachometer").GetComponent<UnityEngine.UI.Image>().sprite = mittarihidas;
         }
         // A daily event is consumed as soon as it starts: the flag is reset right away, so a later
@@ -813,10 +813,10 @@ public class bikespawn : MonoBehaviour
                 Object.Destroy(respawns[i].gameObject);
             }
             GameObject.Find("mopo").transform.localPosition = GameObject.Find("spawnplace").transform.position;
-            GameObject gameObject45 = Object.Instantiate(dailyevent, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-            gameObject45.transform.localPosition = new Vector3(307f, 0f, 82f);
+            GameObject daily = Object.Instantiate(dailyevent, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+            daily.transform.localPosition = new Vector3(307f, 0f, 82f);
             // Named so restartmopo can find and destroy it.
-            gameObject45.gameObject.name = "dailyevent";
+            daily.gameObject.name = "dailyevent";
         }
         // Points the camera at the new bike before the parts are applied.
         GameObject.Find("Main Camera").GetComponent<BikeCamera>().newtarget();
@@ -825,9 +825,9 @@ public class bikespawn : MonoBehaviour
 
     public void makeloading()
     {
-        GameObject gameObject = Object.Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+        GameObject loading = Object.Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        loading.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        loading.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 
     /// <summary>
@@ -1316,119 +1316,119 @@ public class bikespawn : MonoBehaviour
     /// </summary>
     public void spawncoins()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -100f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+" + coins.ToString("#") + " Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -100f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+" + coins.ToString("#") + " Coins";
     }
 
     public void spawnexp()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -140f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+" + expkerroin + " exp";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -140f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+" + expkerroin + " exp";
     }
 
     public void spawnexp2()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -140f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -140f, 0f);
         // Shows three times the multiplier. For example, expkerroin 2 shows "+6 exp".
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+" + 3 * expkerroin + " exp";
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+" + 3 * expkerroin + " exp";
     }
 
     public void spawnexp3()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -140f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -140f, 0f);
         // Shows five times the multiplier. For example, expkerroin 2 shows "+10 exp".
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+" + 5 * expkerroin + " exp";
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+" + 5 * expkerroin + " exp";
     }
 
     public void newplayer()
     {
-        GameObject gameObject = Object.Instantiate(newplayerhelper, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+        GameObject helper = Object.Instantiate(newplayerhelper, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        helper.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        helper.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 
     public void newplayergarage()
     {
-        GameObject gameObject = Object.Instantiate(newplayerhelpergarage, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+        GameObject helper = Object.Instantiate(newplayerhelpergarage, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        helper.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        helper.transform.localPosition = new Vector3(0f, 0f, 0f);
     }
 
     public void spawncoinslap()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, 220f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "Laptime: " + laptime.ToString("#") + " S.\n+20k coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, 220f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "Laptime: " + laptime.ToString("#") + " S.\n+20k coins";
         // The lap popup stays up longer than the other popups, which keep the prefab's default
         // time.
-        gameObject.GetComponent<coinprefab>().maxtime = 200f;
+        popup.GetComponent<coinprefab>().maxtime = 200f;
     }
 
     public void spawncoinsvoltti()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+200 Flip Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+200 Flip Coins";
     }
 
     public void spawncoinsdonitsi()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+100 Donuts Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+100 Donuts Coins";
     }
 
     public void spawncoinsdonitsi2()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = donitsit + "x Donuts +100 Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = donitsit + "x Donuts +100 Coins";
     }
 
     public void spawncoinsvoltti2()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
         // The text is built from flips alone. For example, 3 flips shows "3 Flips 600+ Coins". The
         // coins themselves are not granted here.
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = flips + " Flips " + 200 * flips + "+ Coins";
+        popup.GetComponent<UnityEngine.UI.Text>().text = flips + " Flips " + 200 * flips + "+ Coins";
     }
 
     public void spawncoinsvoltti3()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = flips + " Flips";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = flips + " Flips";
     }
 
     public void spawncoinstuntti()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -200f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = tricks + "x Combo stunt";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -200f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = tricks + "x Combo stunt";
     }
 
     public void spawncoinswheelie()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -220f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+200 Near wheelie Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -220f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+200 Near wheelie Coins";
     }
 
     /// <summary>
@@ -1437,13 +1437,13 @@ public class bikespawn : MonoBehaviour
     /// </summary>
     public void spawncoinswheelie2()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -220f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -220f, 0f);
         // Outside a daily event a hit pays 200. During one it pays 1000.
         if (ollaankodailys == 0)
         {
-            gameObject.GetComponent<UnityEngine.UI.Text>().text = "+200  Bowling Coins!";
+            popup.GetComponent<UnityEngine.UI.Text>().text = "+200  Bowling Coins!";
             // The saved total is read fresh before adding, so coins saved elsewhere since the last
             // read are not lost. Rounding back to int keeps the pref an integer.
             coins = PlayerPrefs.GetInt("coins");
@@ -1453,7 +1453,7 @@ public class bikespawn : MonoBehaviour
         }
         else
         {
-            gameObject.GetComponent<UnityEngine.UI.Text>().text = "+1000  Bowling Coins!";
+            popup.GetComponent<UnityEngine.UI.Text>().text = "+1000  Bowling Coins!";
             coins = PlayerPrefs.GetInt("coins");
             coins += 1000f;
             GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins += 1000;
@@ -1468,61 +1468,61 @@ public class bikespawn : MonoBehaviour
 
     public void spawnloopcoins()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+500 loop bonus!";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+500 loop bonus!";
     }
 
     public void spawnstuntcoins()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
         // Prints the caller-set coins value, rounded, with nothing printed for zero.
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = coins.ToString("#") + "+ Stunt bonus!";
+        popup.GetComponent<UnityEngine.UI.Text>().text = coins.ToString("#") + "+ Stunt bonus!";
     }
 
     public void spawnstuntcoins2()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+300 Combo Stunt bonus!";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+300 Combo Stunt bonus!";
     }
 
     public void spawnstuntcoins3()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+50 Clutch bomb!";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+50 Clutch bomb!";
     }
 
     public void spawnstuntcoins4()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+100 Plate destroyed!";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+100 Plate destroyed!";
     }
 
     public void spawnstuntcoins5()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
         // Unlike the other popups, this prints coins without formatting, so fractional values show
         // their decimals.
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = coins + "+ Tail to ground!";
+        popup.GetComponent<UnityEngine.UI.Text>().text = coins + "+ Tail to ground!";
     }
 
     public void spawncoinspoltto()
     {
-        GameObject gameObject = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-        gameObject.transform.SetParent(GameObject.Find("Canvas").transform, false);
-        gameObject.transform.localPosition = new Vector3(0f, -160f, 0f);
-        gameObject.GetComponent<UnityEngine.UI.Text>().text = "+" + coins.ToString("#") + " Coins";
+        GameObject popup = Object.Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        popup.transform.SetParent(GameObject.Find("Canvas").transform, false);
+        popup.transform.localPosition = new Vector3(0f, -160f, 0f);
+        popup.GetComponent<UnityEngine.UI.Text>().text = "+" + coins.ToString("#") + " Coins";
     }
 
     public void givemoney()
