@@ -4,13 +4,13 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>The garage's jobs (scene 0), played through the example host.</summary>
+/// <summary>What the garage does (scene 0), played through the example host.</summary>
 public class GarageTests
 {
     static readonly Vector3 Offscreen = new Vector3(9990, 150, 0);
 
     [Fact]
-    public void G1_GarageOpensOnFirstLaunch()
+    public void GarageOpensOnFirstLaunch()
     {
         using (Game game = new Game(0, ("coins", 1234567), ("exp", 350), ("ismuted", 1)))
         {
@@ -27,7 +27,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G1_LaterLaunchShowsNoHelperAndKeepsTheShadowSetting()
+    public void LaterLaunchShowsNoHelperAndKeepsTheShadowSetting()
     {
         using (new Game(0, ("newplayergarages", 1), ("shadow", 3)))
         {
@@ -44,7 +44,7 @@ public class GarageTests
     [InlineData(12345, "12 345")]
     [InlineData(123456, "123 456")]
     [InlineData(10000000, "10000000")]
-    public void G1_CoinsAreGroupedInThreesUpToTenMillion(int coins, string shown)
+    public void CoinsAreGroupedInThreesUpToTenMillion(int coins, string shown)
     {
         using (Game game = new Game(0, ("coins", coins)))
         {
@@ -63,7 +63,7 @@ public class GarageTests
     [InlineData(10000, "8 Lvl", "Exp: 10000 / 20000", "badge8", "17 24")]
     [InlineData(20000, "9 Lvl", "Exp: 20000 / 50000", "badge9", "17 24 25")]
     [InlineData(50000, "10 Lvl", "Exp: 50000", "badge10", "17 24 25 26")]
-    public void G1_ExpBandsShowTheLevelAndUnlockTheirBikes(int exp, string level, string record, string badge, string unlocked)
+    public void ExpBandsShowTheLevelAndUnlockTheirBikes(int exp, string level, string record, string badge, string unlocked)
     {
         using (Game game = new Game(0, ("exp", exp)))
         {
@@ -78,7 +78,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G2_BrowsingWrapsAndShowsTheBike()
+    public void BrowsingWrapsAndShowsTheBike()
     {
         using (Game game = new Game(0, ("varit", 1), ("36bodycolor1", 0.25f), ("36bodycolor2", 0.5f), ("36bodycolor3", 0.75f)))
         {
@@ -108,7 +108,7 @@ public class GarageTests
     [InlineData(24, "Lvl 6\nRequired", "")]
     [InlineData(25, "Lvl 9\nRequired", "")]
     [InlineData(26, "Lvl 10\nRequired", "")]
-    public void G2_LockedBikesShowTheirPriceOrTheLevelTheyNeed(int bike, string caption, string price)
+    public void LockedBikesShowTheirPriceOrTheLevelTheyNeed(int bike, string caption, string price)
     {
         using (new Game(0, ("mopo", bike)))
         {
@@ -118,7 +118,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G3_EnoughCoinsUnlockTheBike()
+    public void EnoughCoinsUnlockTheBike()
     {
         using (Game game = new Game(0, ("mopo", 1), ("coins", 60000)))
         {
@@ -133,7 +133,7 @@ public class GarageTests
     [Theory]
     [InlineData(1, 49999)]
     [InlineData(17, 400000000)]
-    public void G3_TooFewCoinsOrALevelBikeBuyNothing(int bike, int coins)
+    public void TooFewCoinsOrALevelBikeBuyNothing(int bike, int coins)
     {
         using (Game game = new Game(0, ("mopo", bike), ("coins", coins)))
         {
@@ -144,7 +144,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G4_DragTurnsThePivotAndPinchZooms()
+    public void DragTurnsThePivotAndPinchZooms()
     {
         using (Game game = new Game(0))
         {
@@ -172,7 +172,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G5_PartsAreShownPricedAndBought()
+    public void PartsAreShownPricedAndBought()
     {
         using (Game game = new Game(0, ("coins", 100000)))
         {
@@ -211,7 +211,7 @@ public class GarageTests
     [InlineData(7, "brake4", 40000)]
     [InlineData(10, "exhaust2", 40000)]
     [InlineData(3, "rim1", 0)]
-    public void G5_PartPricesFollowTheBikeTier(int bike, string part, int price)
+    public void PartPricesFollowTheBikeTier(int bike, string part, int price)
     {
         using (Game game = new Game(0, ("mopo", bike), ("unlocked" + bike, 1)))
         {
@@ -222,7 +222,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G5_APaidPartCostsNothing()
+    public void APaidPartCostsNothing()
     {
         using (Game game = new Game(0, ("0rimpaid4", 1)))
         {
@@ -232,7 +232,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G5_TooFewCoinsOpenTheShopAndSaveNothing()
+    public void TooFewCoinsOpenTheShopAndSaveNothing()
     {
         using (Game game = new Game(0, ("coins", 14999)))
         {
@@ -244,7 +244,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G6_PresetPaintIsPricedAndSaved()
+    public void PresetPaintIsPricedAndSaved()
     {
         using (Game game = new Game(0, ("coins", 100000)))
         {
@@ -263,7 +263,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G6_BikeSixTakesItsMaterialLayouts()
+    public void BikeSixTakesItsMaterialLayouts()
     {
         using (Game game = new Game(0, ("mopo", 6), ("unlocked6", 1)))
         {
@@ -281,7 +281,7 @@ public class GarageTests
     [InlineData(7, 11, 60000)]
     [InlineData(12, 7, 40000)]
     [InlineData(12, 11, 100000)]
-    public void G6_PaintPricesFollowTheColourAndTheBikeTier(int bike, int colour, int price)
+    public void PaintPricesFollowTheColourAndTheBikeTier(int bike, int colour, int price)
     {
         using (Game game = new Game(0, ("mopo", bike), ("unlocked" + bike, 1)))
         {
@@ -291,7 +291,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G6_ColourTwelveStopsTheSpinAndOkStartsIt()
+    public void ColourTwelveStopsTheSpinAndOkStartsIt()
     {
         using (Game game = new Game(0))
         {
@@ -306,7 +306,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G6_TooFewCoinsSaveNoPaint()
+    public void TooFewCoinsSaveNoPaint()
     {
         using (Game game = new Game(0, ("coins", 4999)))
         {
@@ -318,7 +318,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G7_SlidersTintThePartAndSaveColoursSavesAllFive()
+    public void SlidersTintThePartAndSaveColoursSavesAllFive()
     {
         using (Game game = new Game(0, ("mopo", 4)))
         {
@@ -339,7 +339,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G7_ColoursAreSeededOnlyOnce()
+    public void ColoursAreSeededOnlyOnce()
     {
         using (new Game(0, ("varit", 1), ("3bodycolor1", 0.05f)))
         {
@@ -349,7 +349,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G8_UpgradesAreBoughtPerBikeAndGrowTheTurbo()
+    public void UpgradesAreBoughtPerBikeAndGrowTheTurbo()
     {
         using (Game game = new Game(0, ("mopo", 15), ("unlocked15", 1), ("coins", 99999), ("mopo15turbo", 3)))
         {
@@ -369,7 +369,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G8_LevelTenIsTheLast()
+    public void LevelTenIsTheLast()
     {
         using (Game game = new Game(0, ("coins", 1000000), ("mopo0motor", 10)))
         {
@@ -395,7 +395,7 @@ public class GarageTests
     [InlineData("showoptions7", "shopmenu", "showopti", 0, 0)]
     [InlineData("showoptions7", "shopmenu", "hideoptions", 9990, 0)]
     [InlineData("showoptions10", "levelmenu", "showopti", 0, 0)]
-    public void G9_MenuButtonsMoveTheirPanel(string button, string panel, string method, float x, float y)
+    public void MenuButtonsMoveTheirPanel(string button, string panel, string method, float x, float y)
     {
         using (Game game = new Game(0))
         {
@@ -405,7 +405,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G9_StatsRankingAndPopupButtons()
+    public void StatsRankingAndPopupButtons()
     {
         using (Game game = new Game(0, ("driftmeter", 120), ("driftmeter2", 5000)))
         {
@@ -426,7 +426,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G10_LevelsAreNumberedUnlockedAndStarted()
+    public void LevelsAreNumberedUnlockedAndStarted()
     {
         using (Game game = new Game(0, ("mopo", 0), ("maaunlocked2", 1), ("maaunlocked3", 1),
             ("101levelrecord", 24f), ("102levelrecord", 31f), ("103levelrecord", 37f)))
@@ -449,7 +449,7 @@ public class GarageTests
     [InlineData(25f, "silver")]
     [InlineData(26.9f, "silver")]
     [InlineData(27f, "brown")]
-    public void G10_MedalsFollowTheMarginOverTheTargetTime(float record, string medal)
+    public void MedalsFollowTheMarginOverTheTargetTime(float record, string medal)
     {
         using (Game game = new Game(0, ("101levelrecord", record)))
         {
@@ -460,7 +460,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G11_AchievementsShowWhetherTheyAreReached()
+    public void AchievementsShowWhetherTheyAreReached()
     {
         using (Game game = new Game(0, ("bowlings", 5), ("driftmeter", 250), ("exp", 3000)))
         {
@@ -478,7 +478,7 @@ public class GarageTests
     [InlineData("showoptions12", 999, 0)]
     [InlineData("showoptions32", 666, 0)]
     [InlineData("showoptions13", 0, 1)]
-    public void G12_RideButtonsShowTheLoadingIconAndLoadTheRide(string button, int map, int daily)
+    public void RideButtonsShowTheLoadingIconAndLoadTheRide(string button, int map, int daily)
     {
         using (Game game = new Game(0, ("mopo", 4), ("unlocked4", 1)))
         {
@@ -490,7 +490,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G12_TracksAreBoughtOnceThenOpened()
+    public void TracksAreBoughtOnceThenOpened()
     {
         using (Game game = new Game(0, ("coins", 10000), ("unlockedmaa888", 1)))
         {
@@ -506,7 +506,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G12_TooFewCoinsOpenNoTrack()
+    public void TooFewCoinsOpenNoTrack()
     {
         using (Game game = new Game(0, ("coins", 9999)))
         {
@@ -516,7 +516,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G13_TheStoreAnswersUnpaid()
+    public void TheStoreAnswersUnpaid()
     {
         using (Game game = new Game(0, ("coins", 100)))
         {
@@ -537,7 +537,7 @@ public class GarageTests
     [InlineData("BuyConsumable2", "offer1", 200000000, "osto4", "buybutton4", 50000)]
     [InlineData("BuyConsumable3", "none", 50000000, "osto3", "buybutton3", 0)]
     [InlineData("BuyConsumable4", "none", 200000000, "osto4", "buybutton4", 50000)]
-    public void G13_AnApprovedPurchaseGrantsItsPack(string buy, string offer, int coins, string bought, string button, int exp)
+    public void AnApprovedPurchaseGrantsItsPack(string buy, string offer, int coins, string bought, string button, int exp)
     {
         using (Game game = new Game(0, ("coins", 1000), (offer, 1)))
         {
@@ -556,7 +556,7 @@ public class GarageTests
     [InlineData(50001f, 0, true)]
     [InlineData(50000f, 0, false)]
     [InlineData(60000f, 1, false)]
-    public void G14_TheRatePromptShowsOnce(float wheelies, int rated, bool shown)
+    public void TheRatePromptShowsOnce(float wheelies, int rated, bool shown)
     {
         using (Game game = new Game(0, ("totalwheelies", wheelies), ("israted", rated)))
         {
@@ -570,7 +570,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G15_TheRewardButtonSendsItsEventAndGoes()
+    public void TheRewardButtonSendsItsEventAndGoes()
     {
         using (Game game = new Game(0))
         {
@@ -580,7 +580,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G16_EventsCarryTheSavedValues()
+    public void EventsCarryTheSavedValues()
     {
         using (Game game = new Game(0, ("coins", 500), ("mopo", 3), ("maa", 666), ("howmanyday", 4)))
         {
@@ -595,7 +595,7 @@ public class GarageTests
     [Theory]
     [InlineData(0, "renderplace", "deletee")]
     [InlineData(1, "restart", "removeall")]
-    public void G17_ErasingProgressMakesTheNextStartAFirstLaunch(int scene, string button, string method)
+    public void ErasingProgressMakesTheNextStartAFirstLaunch(int scene, string button, string method)
     {
         using (Game game = new Game(scene, ("coins", 5000), ("newplayergarages", 1), ("varit", 1), ("shadow", 3)))
         {
@@ -608,7 +608,7 @@ public class GarageTests
     }
 
     [Fact]
-    public void G18_SpinnersTurnAndPropsShowOneAtRandom()
+    public void SpinnersTurnAndPropsShowOneAtRandom()
     {
         using (Game game = new Game(0))
         {

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>The ride's jobs (scene 1), played through the example host.</summary>
+/// <summary>What the ride does (scene 1), played through the example host.</summary>
 public class RideTests
 {
     static Transform Child(string name, int index) { return Obj(name).transform.GetChild(index); }
@@ -17,7 +17,7 @@ public class RideTests
     [InlineData(777, "CityPrefabWithColliders2e(Clone)", null)]
     [InlineData(888, "CityPrefabWithColliders2f(Clone)", "skybox2")]
     [InlineData(101, "", null)]
-    public void R1_TheMapFollowsTheSavedTrack(int map, string maps, string skybox)
+    public void TheMapFollowsTheSavedTrack(int map, string maps, string skybox)
     {
         using (new Game(1, ("maa", map)))
         {
@@ -29,7 +29,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R1_TheSavedBikeSpawnsWithItsPartsAndColours()
+    public void TheSavedBikeSpawnsWithItsPartsAndColours()
     {
         using (Game game = new Game(1, ("mopo", 4), ("4exhaust", 4), ("4rim", 2), ("4brake", 3), ("shadow", 1), ("4bodycolor1", 0.5f), ("4bodycolor2", 0.25f)))
         {
@@ -51,7 +51,7 @@ public class RideTests
     [Theory]
     [InlineData(3, 1)]
     [InlineData(4, 3)]
-    public void R1_FineRimMeshesOnlyOnGraphicsOneAndThreeAndNotOnListedBikes(int bike, int graphics)
+    public void FineRimMeshesOnlyOnGraphicsOneAndThreeAndNotOnListedBikes(int bike, int graphics)
     {
         using (new Game(1, ("mopo", bike), ("shadow", graphics)))
             Assert.Equal(bike == 3 ? "vanne" : "hienovanne", Child("WheelBack", 1).GetChild(0).GetComponent<MeshFilter>().mesh.name);
@@ -60,7 +60,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R1_ADailyEventClearsTheStandersAndPlacesTheEvent()
+    public void ADailyEventClearsTheStandersAndPlacesTheEvent()
     {
         using (new Game(1, ("dailyevent", 1)))
         {
@@ -74,7 +74,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R2_GearButtonsShiftWithinTheBikesGears()
+    public void GearButtonsShiftWithinTheBikesGears()
     {
         using (Game game = new Game(1, ("expertmode", 1), ("mopo", 5)))
         {
@@ -91,7 +91,7 @@ public class RideTests
     [InlineData(0, 5)]
     [InlineData(1, 0)]
     [InlineData(1, 23)]
-    public void R2_WithoutExpertModeOrOnBikesWithoutGearsTheGearButtonGoes(int expert, int bike)
+    public void WithoutExpertModeOrOnBikesWithoutGearsTheGearButtonGoes(int expert, int bike)
     {
         using (Game game = new Game(1, ("expertmode", expert), ("mopo", bike)))
         {
@@ -101,7 +101,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R3_PauseFreezesTheRideAndResumeRestoresIt()
+    public void PauseFreezesTheRideAndResumeRestoresIt()
     {
         using (Game game = new Game(1))
         {
@@ -127,7 +127,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R3_AChangedSettingKeepsTheRidePaused()
+    public void AChangedSettingKeepsTheRidePaused()
     {
         using (Game game = new Game(1))
         {
@@ -142,7 +142,7 @@ public class RideTests
     [Theory]
     [InlineData(1)]
     [InlineData(0)]
-    public void R4_RestartSpawnsANewBikeAndRebindsEverything(int premium)
+    public void RestartSpawnsANewBikeAndRebindsEverything(int premium)
     {
         using (Game game = new Game(1, ("ispremium", premium), ("mopo", 2), ("2exhaust", 3)))
         {
@@ -165,7 +165,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R4_ANewPlayerGoesToTheGarageWithBikeZero()
+    public void ANewPlayerGoesToTheGarageWithBikeZero()
     {
         using (Game game = new Game(1, ("mopo", 7)))
         {
@@ -176,7 +176,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R5_TheFuelCountIsSavedAndRefilled()
+    public void TheFuelCountIsSavedAndRefilled()
     {
         using (Game game = new Game(1, ("howmany", 5)))
         {
@@ -194,7 +194,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R5_PremiumKeepsItsFuel()
+    public void PremiumKeepsItsFuel()
     {
         using (Game game = new Game(1, ("howmany", 5), ("ispremium", 1)))
         {
@@ -207,7 +207,7 @@ public class RideTests
     [InlineData(1, 0, false)]
     [InlineData(0, 0, true)]
     [InlineData(0, 1, false)]
-    public void R6_BackToTheGarage(int premium, int newPlayer, bool video)
+    public void BackToTheGarage(int premium, int newPlayer, bool video)
     {
         using (Game game = new Game(1, ("ispremium", premium), ("mopo", 6)))
         {
@@ -222,7 +222,7 @@ public class RideTests
     [Theory]
     [InlineData("changecontrols", "buttons")]
     [InlineData("changegears", "gears")]
-    public void R6_ControlAndGearTogglesFlipTheirSettingAndReload(string method, string key)
+    public void ControlAndGearTogglesFlipTheirSettingAndReload(string method, string key)
     {
         using (Game game = new Game(1))
         {
@@ -236,7 +236,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R7_GraphicsStepThroughTheLevels()
+    public void GraphicsStepThroughTheLevels()
     {
         using (Game game = new Game(1, ("shadow", 0)))
         {
@@ -259,7 +259,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R7_TheSpeedUnitSwitchesTheCamerasReadout()
+    public void TheSpeedUnitSwitchesTheCamerasReadout()
     {
         using (Game game = new Game(1))
         {
@@ -279,7 +279,7 @@ public class RideTests
     [Theory]
     [InlineData(0, 200)]
     [InlineData(1, 1000)]
-    public void R8_HittingAPedestrianPaysBowlingCoins(int daily, int reward)
+    public void HittingAPedestrianPaysBowlingCoins(int daily, int reward)
     {
         using (Game game = new Game(1, ("coins", 50), ("bowlings", 2), ("dailyevent", daily)))
         {
@@ -308,7 +308,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R8_AFarPedestrianStopsAndIsNotHit()
+    public void AFarPedestrianStopsAndIsNotHit()
     {
         using (Game game = new Game(1))
         {
@@ -320,7 +320,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R9_ThePigEffectSpawnsOnce()
+    public void ThePigEffectSpawnsOnce()
     {
         using (Game game = new Game(1))
         {
@@ -331,7 +331,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R10_PopupsShowTheirTextAndGoAway()
+    public void PopupsShowTheirTextAndGoAway()
     {
         using (Game game = new Game(1))
         {
@@ -359,7 +359,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R10_HelpersLoadingIconAndMoney()
+    public void HelpersLoadingIconAndMoney()
     {
         using (Game game = new Game(1))
         {
@@ -374,7 +374,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R11_SoundsPlayTheirClips()
+    public void SoundsPlayTheirClips()
     {
         using (Game game = new Game(1))
         {
@@ -399,7 +399,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R12_EffectsRunByTimeAndSteps()
+    public void EffectsRunByTimeAndSteps()
     {
         using (Game game = new Game(1))
         {
@@ -438,7 +438,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R13_CaptureMakesATextureOfTheZonePlusTheOffset()
+    public void CaptureMakesATextureOfTheZonePlusTheOffset()
     {
         Texture texture = RenderTextureFree.Capture(new Rect(0, 0, 320, 200), 5, 7);
         Assert.Equal(new[] { 325, 207 }, new[] { texture.width, texture.height });
@@ -448,7 +448,7 @@ public class RideTests
     }
 
     [Fact]
-    public void R13_TheImageEffectMakesItsMaterialOnceAndDropsItWhenDisabled()
+    public void TheImageEffectMakesItsMaterialOnceAndDropsItWhenDisabled()
     {
         using (Game game = new Game(1))
         {
