@@ -146,11 +146,11 @@ public class kavelija : MonoBehaviour
 
             GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
 
-            GameObject booky = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            GameObject ragdoll = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // The ragdoll starts 1 unit up and 2 units behind the pedestrian's facing, with the
             // same rotation.
-            booky.transform.position = transform.position + new Vector3(0f,1f, 0) + transform.forward * -2;
-            booky.transform.localEulerAngles = transform.localEulerAngles;
+            ragdoll.transform.position = transform.position + new Vector3(0f,1f, 0) + transform.forward * -2;
+            ragdoll.transform.localEulerAngles = transform.localEulerAngles;
 
             GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinswheelie2();
 

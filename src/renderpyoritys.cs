@@ -125,12 +125,12 @@ public class renderpyoritys : MonoBehaviour {
 		// spinning is stopped; level 10 gives 0.6 + 10 * 0.021 = 0.81 on x and y, with z kept at
 		// 0.6.
 		if(mopo==15){
-			int abc=PlayerPrefs.GetInt("mopo"+mopo+"turbo");
-			GameObject.Find("turbo2").transform.localScale=new Vector3(0.6f+(abc*0.021f), 0.6f+(abc*0.021f),0.6f);		
+			int turbolevel=PlayerPrefs.GetInt("mopo"+mopo+"turbo");
+			GameObject.Find("turbo2").transform.localScale=new Vector3(0.6f+(turbolevel*0.021f), 0.6f+(turbolevel*0.021f),0.6f);		
 		}
 		if(mopo==16){
-			int abc=PlayerPrefs.GetInt("mopo"+mopo+"turbo");
-			GameObject.Find("turbo2").transform.localScale=new Vector3(0.6f+(abc*0.021f), 0.6f+(abc*0.021f),0.6f);		
+			int turbolevel=PlayerPrefs.GetInt("mopo"+mopo+"turbo");
+			GameObject.Find("turbo2").transform.localScale=new Vector3(0.6f+(turbolevel*0.021f), 0.6f+(turbolevel*0.021f),0.6f);		
 		}
 }
 /// <summary>
